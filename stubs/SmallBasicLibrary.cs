@@ -39,10 +39,11 @@ namespace Microsoft.SmallBasic.Library
         // Heading 0 points up the window; y grows downward.
         public static void Move(Primitive distance)
         {
-            double x = X.Number, y = Y.Number, radians = heading * Math.PI / 180;
-            X = x + distance.Number * Math.Sin(radians);
-            Y = y - distance.Number * Math.Cos(radians);
-            Console.WriteLine($"<line x1=\"{Round(x)}\" y1=\"{Round(y)}\" x2=\"{Round(X.Number)}\" y2=\"{Round(Y.Number)}\" stroke=\"{GraphicsWindow.PenColor}\"/>");
+            double x = X.Number, y = Y.Number, length = distance.Number, radians = heading * Math.PI / 180;
+            double toX = x + length * Math.Sin(radians), toY = y - length * Math.Cos(radians);
+            X = toX;
+            Y = toY;
+            Console.WriteLine($"<line x1=\"{Round(x)}\" y1=\"{Round(y)}\" x2=\"{Round(toX)}\" y2=\"{Round(toY)}\" stroke=\"{GraphicsWindow.PenColor}\"/>");
         }
 
         private static Primitive Round(double value) => Math.Round(value, 2);
