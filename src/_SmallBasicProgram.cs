@@ -14,18 +14,16 @@ internal sealed class _SmallBasicProgram
         i = (Microsoft.SmallBasic.Library.Primitive)1d;
         while (true)
         {
-            Microsoft.SmallBasic.Library.Primitive loopValue = i;
-            Microsoft.SmallBasic.Library.Primitive loopEnd = (Microsoft.SmallBasic.Library.Primitive)100d;
             // The step is the constant 2, so this negative-step test is always false and only the
             // ascending check below ever decides when the loop ends.
             if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(((Microsoft.SmallBasic.Library.Primitive)2d < (Microsoft.SmallBasic.Library.Primitive)0d)))
             {
-                if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((loopValue >= loopEnd)))
+                if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(i >= 100d))
                 {
                     break;
                 }
             }
-            else if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((loopValue <= loopEnd)))
+            else if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(i <= 100d))
             {
                 break;
             }
